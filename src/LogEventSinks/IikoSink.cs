@@ -28,12 +28,15 @@ namespace Plugin.Extension.LogEventSinks
                 // matching case wins and the exception would otherwise be dropped.
                 case LogEventLevel.Error
                     when logEvent.Exception != null:
+                case LogEventLevel.Fatal
+                    when logEvent.Exception != null:
                     {
                         PluginContext.Log.Error(message, logEvent.Exception);
                     }
 
                     break;
                 case LogEventLevel.Error:
+                case LogEventLevel.Fatal:
                     {
                         PluginContext.Log.Error(message);
                     }
@@ -45,8 +48,7 @@ namespace Plugin.Extension.LogEventSinks
                     }
 
                     break;
-                // Verbose, Debug, Warning and Fatal all land here and are written as warnings, so
-                // Fatal events and their exceptions lose their severity and stack.
+                // Verbose, Debug and Warning land here and are written as warnings.
                 default:
                     {
                         PluginContext.Log.Warn(message);
