@@ -4,7 +4,6 @@ namespace Plugin.Extension
 
     using Serilog;
     using Serilog.Configuration;
-    using Serilog.Events;
 
     using System;
 
